@@ -33,19 +33,25 @@ namespace Crestron.Logos.SplusLibrary
             return digits.Success ? int.Parse(digits.Value) : 0;
         }
 
-        /// Takes the text through the first delimiter out of the buffer; an empty string where the delimiter has
-        /// not arrived, as this stand-in does not suspend the event to wait for it.
+        /// Takes the text through the first delimiter out of the buffer. Where the delimiter has not arrived, it
+        /// ends the event and leaves the buffer as it is; the next change runs the event again. As each module's
+        /// event begins with its Gather, that stands for S+ holding the event until the rest arrives.
         public static string Gather(string delimiter, CrestronString buffer)
         {
             string text = buffer.ToString();
             int end = text.IndexOf(delimiter, StringComparison.Ordinal);
             if (end < 0)
-                return "";
+                throw new GatherPendingException();
             end += delimiter.Length;
             buffer.UpdateValue(text.Substring(end));
             return text.Substring(0, end);
         }
 
         public static void ClearBuffer(CrestronString buffer) => buffer.UpdateValue("");
+    }
+
+    /// Ends an event whose Gather waits for the rest of its text; no error.
+    internal class GatherPendingException : Exception
+    {
     }
 }

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
+using Crestron.Logos.SplusLibrary;
 
 namespace Crestron.Logos.SplusObjects
 {
@@ -71,7 +72,11 @@ namespace Crestron.Logos.SplusObjects
                 Monitor.Exit(running);
         }
 
-        protected void ObjectCatchHandler(Exception e) => Trace("S+ line {0}: {1}", context.SourceCodeLine, e);
+        protected void ObjectCatchHandler(Exception e)
+        {
+            if (e is not GatherPendingException)
+                Trace("S+ line {0}: {1}", context.SourceCodeLine, e);
+        }
     }
 
     public class SplusExecutionContext

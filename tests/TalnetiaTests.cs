@@ -56,6 +56,10 @@ public class TalnetiaTests
         Assert.Equal(new[] { " 1.2", " 3.4", " 1080p", " 1080p60", " 720p60", " 480p", " none", "0", "1", "0", "0", "1" },
             new[] { "FX3_FIRMWARE", "FPGA_FIRMWARE", "EDID", "SOURCE1_RES", "SOURCE2_RES", "SOURCE3_RES", "SOURCE4_RES",
                 "SOURCE1_FB", "SOURCE2_FB", "SOURCE3_FB", "SOURCE4_FB", "BLACK_FB" }.Select(session.Last));
+        // A reply in pieces is read whole when its ACK arrives; a piece is no bare ACK to poll on.
+        session.Type("press POLL", @"rx FX3 => 1.3\r\nVIEW => IN3\r\n", @"rx BLACK => disabled\r\nACK\r\n");
+        Assert.Equal(new[] { "<GET>" }, session.Sent);
+        Assert.Equal(new[] { " 1.3", "1", "0" }, new[] { "FX3_FIRMWARE", "SOURCE3_FB", "BLACK_FB" }.Select(session.Last));
     }
 
     [Fact]
