@@ -31,15 +31,15 @@ namespace UserModule_CYVOMEX
             { 
             
             __context__.SourceCodeLine = 201;
-            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Find( S1 ,  (object) ( SOURCE ) ) > 0))  ) ) 
+            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Find( S1 , SOURCE ) > 0))  ) ) 
                 { 
                 __context__.SourceCodeLine = 203;
-                P1 = (ushort) ( (Functions.Find( S1 ,  (object) ( SOURCE ) ) + Functions.Length( S1 )) ) ; 
+                P1 = (ushort) ( (Functions.Find( S1 , SOURCE ) + Functions.Length( S1 )) ) ; 
                 __context__.SourceCodeLine = 205;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Find( S2 ,  (object) ( SOURCE ) ,  (int) ( P1 ) ) > 0))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.Find( S2 , SOURCE ,  (int) ( P1 ) ) > 0))  ) ) 
                     { 
                     __context__.SourceCodeLine = 207;
-                    P2 = (ushort) ( Functions.Find( S2 ,  (object) ( SOURCE ) ,  (int) ( P1 ) ) ) ; 
+                    P2 = (ushort) ( Functions.Find( S2 , SOURCE ,  (int) ( P1 ) ) ) ; 
                     __context__.SourceCodeLine = 208;
                     return ( Functions.Mid( SOURCE ,  (int) ( P1 ) ,  (int) ( (P2 - P1) ) ) ) ; 
                     } 
